@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using NorriTo.Model;
+using NorriTo.BLL;
+using NorriTo.Web;
+
+public partial class Life : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!Page.IsPostBack)
+        {
+            Validate();
+            RoomsDataBind();
+        }
+    }
+
+    public void Validate()
+    {
+        try
+        {
+            int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+            NorriTo.BLL.Shop shop = new NorriTo.BLL.Shop();
+            ShopInfo currentShop = shop.GetShop(shopId);
+            this.CouponPanel.CouponUrl = currentShop.CouponUrl;
+            if (currentShop.ShopTypeId != 4)
+            {
+                throw new Exception();
+            }
+        }
+        catch
+        {
+            WebUtility.ReDirectToErrorOperate(this.Context);
+        }
+    }
+
+    public void RoomsDataBind()
+    {
+        int shopid = int.Parse(Request.QueryString["id"].Trim());
+        Item item = new Item();
+        IList<ItemInfo> itemsinfo = item.GetItemsByShop(shopid);
+        List<ItemInfo> itemlist = new List<ItemInfo>();
+        foreach (ItemInfo itemiteminfo in itemsinfo)
+        {
+            if (itemiteminfo.Status)
+            {
+                itemlist.Add(itemiteminfo);
+            }
+        }
+        LifeList.DataSource = itemlist;
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using TuanStu.Search;
+using System.Collections.Generic;
+using TuanStu.Web;
+
+public partial class SearchResult : System.Web.UI.Page
+{
+    protected void Page_Load( object sender, EventArgs e )
+    {
+        if( Request.QueryString["keywords"] == null )
+        {
+            WebUtility.ReDirectToErrorOperate( Context );
+            return;
+        }
+
+        string keywords = Request.QueryString["keywords"].ToString().Trim();
+        string[] words = keywords.Split( ' ' );
+        List<string> lists = new List<string>();
+        for( int i = 0; i < words.Length; i++ )
+        {
+            if( words[i].Trim() != "" )
+            {
+                lists.Add( words[i] );
+            }
+        }
+
+        SearchInfo searchInfo = SearchHelper.Search( lists.ToArray() );
+
+        ItemsDisplay.DataSource = searchInfo.Items;
+
+        ShopsDisplay.DataSource = searchInfo.Shops;
+
+    }
+
+    protected ProfileCommon Profile
+    {
+        get
+        {
+            return (ProfileCommon)this.Context.Profile;
+        }
+    }
+
+    protected ASP.global_asax ApplicationInstance
+    {
+        get
+        {
+            return (ASP.global_asax)this.Context.ApplicationInstance;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using NorriTo.Web;
+using NorriTo.Configuration;
+
+public partial class Site_Mobile : System.Web.UI.MasterPage
+{
+	protected void Page_Load(object sender, EventArgs e)
+    {
+    }
+}
