@@ -7,9 +7,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
-using TuanStu.BLL;
-using TuanStu.Model;
-using TuanStu.Web;
+using NorriTo.BLL;
+using NorriTo.Model;
+using NorriTo.Web;
 
 public partial class Hotel : System.Web.UI.Page
 {
@@ -28,7 +28,7 @@ public partial class Hotel : System.Web.UI.Page
         try
         {
             int shopId = int.Parse( Request.QueryString["id"].ToString().Trim() );
-            Shop shopBll = new Shop();
+            NorriTo.BLL.Shop shopBll = new NorriTo.BLL.Shop();
             ShopInfo shopInfo = shopBll.GetShop( shopId );
 
             //优惠券
@@ -61,21 +61,5 @@ public partial class Hotel : System.Web.UI.Page
             }
         }
         RoomList.DataSource = visitedItems;
-    }
-
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)this.Context.Profile;
-        }
-    }
-
-    protected ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
-        }
     }
 }

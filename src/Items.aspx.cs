@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using TuanStu.Model;
+using NorriTo.Model;
 
 public partial class Items : System.Web.UI.Page
 {
@@ -24,22 +24,6 @@ public partial class Items : System.Web.UI.Page
             {
                 showShoppingCart = true;
             }
-        }
-    }
-
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)this.Context.Profile;
-        }
-    }
-
-    protected ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
 }

@@ -81,7 +81,7 @@ public partial class Lifes : System.Web.UI.Page
             itemScore = comment.GetAvgScore(shop.ShopId, "shop");
 
             float width = (float)itemScore / (float)5 * 115;
-            starPanel.Width = Unit.Parse(width.ToString());
+            starPanel.Width = Unit.Pixel((int)width);
             scoreLabel.Text = string.Format("{0}星", itemScore.ToString("0.#"));
         }
     }

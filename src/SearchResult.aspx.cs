@@ -5,9 +5,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using TuanStu.Search;
+using NorriTo.Search;
 using System.Collections.Generic;
-using TuanStu.Web;
+using NorriTo.Web;
 
 public partial class SearchResult : System.Web.UI.Page
 {
@@ -36,21 +36,5 @@ public partial class SearchResult : System.Web.UI.Page
 
         ShopsDisplay.DataSource = searchInfo.Shops;
 
-    }
-
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)this.Context.Profile;
-        }
-    }
-
-    protected ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
-        }
     }
 }

@@ -6,9 +6,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using TuanStu.Web;
-using TuanStu.BLL;
-using TuanStu.Model;
+using NorriTo.Web;
+using NorriTo.BLL;
+using NorriTo.Model;
 using System.Collections.Generic;
 
 public partial class ShoppingCart : System.Web.UI.Page
@@ -46,22 +46,6 @@ public partial class ShoppingCart : System.Web.UI.Page
         }
     }
 
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)this.Context.Profile;
-        }
-    }
-
-    protected ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
-        }
-    }
-
     protected void jiuzhexie_Click( object sender, EventArgs e )
     {
         //保存return路径
@@ -79,18 +63,18 @@ public partial class ShoppingCart : System.Web.UI.Page
             Response.Redirect( "~/Account/Bind.aspx?ReturnUrl=" + HttpUtility.HtmlEncode( Request.Url ));
         }
         //插入订单
-        TuanStu.BLL.Order order = new TuanStu.BLL.Order();
-        IDictionary<int, TuanStu.Model.OrderInfo> orders = new Dictionary<int, TuanStu.Model.OrderInfo>();
+        NorriTo.BLL.Order order = new NorriTo.BLL.Order();
+        IDictionary<int, NorriTo.Model.OrderInfo> orders = new Dictionary<int, NorriTo.Model.OrderInfo>();
         //登录，创建订单
         if( User.Identity.IsAuthenticated )
         {
-            ICollection<TuanStu.Model.CartItemInfo> items = Profile.ShoppingCart.CartItems;
-            foreach( TuanStu.Model.CartItemInfo item in items )
+            ICollection<NorriTo.Model.CartItemInfo> items = Profile.ShoppingCart.CartItems;
+            foreach( NorriTo.Model.CartItemInfo item in items )
             {
-                TuanStu.Model.OrderInfo orderInfo;
+                NorriTo.Model.OrderInfo orderInfo;
                 if( !orders.TryGetValue( item.ShopId, out orderInfo ) )
                 {
-                    orderInfo = new TuanStu.Model.OrderInfo( Profile.UserId,
+                    orderInfo = new NorriTo.Model.OrderInfo( Profile.UserId,
                             item.ShopId,
                             DateTime.Now,
                             this.Profile.UserName,
@@ -100,10 +84,10 @@ public partial class ShoppingCart : System.Web.UI.Page
                             110,
                             1,
                             Profile.AccountInfo.Phone,
-                            new List<TuanStu.Model.LineItemInfo>() );
+                            new List<NorriTo.Model.LineItemInfo>() );
                     orders.Add( item.ShopId, orderInfo );
                 }
-                TuanStu.Model.LineItemInfo lineItem = new TuanStu.Model.LineItemInfo( orderInfo.Items.Count,
+                NorriTo.Model.LineItemInfo lineItem = new NorriTo.Model.LineItemInfo( orderInfo.Items.Count,
                         item.ItemId,
                         item.Name,
                         item.Quantity,
@@ -113,7 +97,7 @@ public partial class ShoppingCart : System.Web.UI.Page
             }
         }
         bool success = true;
-        foreach( TuanStu.Model.OrderInfo orderInfo in orders.Values )
+        foreach( NorriTo.Model.OrderInfo orderInfo in orders.Values )
         {
             if( order.Insert( orderInfo ) == 0 )
             {

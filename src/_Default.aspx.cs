@@ -8,8 +8,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
-using TuanStu.BLL;
-using TuanStu.Model;
+using NorriTo.BLL;
+using NorriTo.Model;
 
 public partial class _Default : System.Web.UI.Page
 {
@@ -40,7 +40,7 @@ public partial class _Default : System.Web.UI.Page
         RepAdvertList.DataSource = toPage;
         RepAdvertList.DataBind();
     }
-    private TuanStu.BLL.Advertisement advert = new TuanStu.BLL.Advertisement();
+    private NorriTo.BLL.Advertisement advert = new NorriTo.BLL.Advertisement();
     private string[] shopFlagName = new string[] { "none", "Shop", "Shop", "Medium", "Life", "Hotel" };
     public string shopType = "";
     //广告位
@@ -48,19 +48,19 @@ public partial class _Default : System.Web.UI.Page
     {
         CanYinIndexPageAdvertisementDisplay.Title = "饿了点餐";
         CanYinIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_diancan.jpg')";
-        CanYinIndexPageAdvertisementDisplay.TitleUrl = "./fasteat.aspx";
+        CanYinIndexPageAdvertisementDisplay.TitleUrl = "./FastEat.aspx";
         CanYinIndexPageAdvertisementDisplay.Advertisments = advert.GetAdvertisementsByPriorityAndType( 5, 9, 1, 6, false );
 
 
         MarketIndexPageAdvertisementDisplay.Title = "零食小吃";
         MarketIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_eat.jpg')";
-        MarketIndexPageAdvertisementDisplay.TitleUrl = "./market.aspx";
+        MarketIndexPageAdvertisementDisplay.TitleUrl = "./Market.aspx";
         MarketIndexPageAdvertisementDisplay.Advertisments = advert.GetAdvertisementsByPriorityAndType( 5, 9, 2, 6, false );
 
 
         BenDiIndexPageAdvertisementDisplay.Title = "水果外卖&鲜花速递";
         BenDiIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_life.jpg')";
-        BenDiIndexPageAdvertisementDisplay.TitleUrl = "./lifes.aspx";
+        BenDiIndexPageAdvertisementDisplay.TitleUrl = "./Lifes.aspx";
         BenDiIndexPageAdvertisementDisplay.Advertisments = advert.GetAdvertisementsByPriorityAndType( 5, 9, 4, 6, false );
 
     }
@@ -74,22 +74,6 @@ public partial class _Default : System.Web.UI.Page
             this.shopType = this.shopFlagName[model.ShopTypeId];
             LINK_TO.NavigateUrl = string.Format( "~/{0}.aspx?id={1}", this.shopType, model.ShopId );
             LINK_TO.NavigateUrl = string.Format( "~/Ad.aspx?id={0}", model.Id );
-        }
-    }
-
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)this.Context.Profile;
-        }
-    }
-
-    protected ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
 }

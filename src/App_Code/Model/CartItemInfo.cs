@@ -1,0 +1,14 @@
+using System;
+
+namespace NorriTo.Model
+{
+    [Serializable]
+    public class CartItemInfo
+    {
+        public int ItemId { get; set; }
+        public int ShopId { get; set; }
+        public string Name { get; set; }
+        public int Quantity { get; set; }
+        public decimal UnitCost { get; set; }
+    }
+}
