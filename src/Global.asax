@@ -1,12 +1,30 @@
 <%@ Application Language="C#" %>
 <script runat="server">
-    // a cart and favourites filled before sign-in move into the signed-in profile
+    // Mono's ProfileModule raises MigrateAnonymous only when the anonymous cookie has an expiry date,
+    // which a cookie sent by a browser never has.
+    void Application_PostAuthenticateRequest(object sender, EventArgs e)
+    {
+        HttpCookie cookie = Request.Cookies[".ASPXANONYMOUS"];
+        if (cookie != null)
+        {
+            cookie.Expires = DateTime.MaxValue;
+        }
+    }
+
+    // a cart and favourites filled before sign-in move into the signed-in profile (Mono also gives a
+    // signed-in user new, empty anonymous profiles: so they are added, not set)
     void Profile_MigrateAnonymous(object sender, ProfileMigrateEventArgs e)
     {
         ProfileCommon anonymous = (ProfileCommon)ProfileBase.Create(e.AnonymousID, false);
         ProfileCommon profile = (ProfileCommon)e.Context.Profile;
-        profile.ShoppingCart = anonymous.ShoppingCart;
-        profile.FavoriteList = anonymous.FavoriteList;
+        foreach (NorriTo.Model.CartItemInfo item in anonymous.ShoppingCart.CartItems)
+        {
+            profile.ShoppingCart.Add(item.ItemId, item.Quantity);
+        }
+        foreach (NorriTo.Model.ItemInfo item in anonymous.FavoriteList.FavoriteItems)
+        {
+            profile.FavoriteList.Add(item.ItemId);
+        }
         profile.Save();
         AnonymousIdentificationModule.ClearAnonymousIdentifier();
     }

@@ -88,7 +88,7 @@ public sealed class Browser(Site site)
 
     private string Name(string id)
     {
-        Match match = Regex.Match(Html, "[\"']([^\"']*\\$" + id + ")[\"']");
+        Match match = Regex.Match(Html, "(?:\"|&#39;)([^\"&]*\\$" + id + ")(?:\"|&#39;)");
         Assert.True(match.Success, id + " is not on " + Path);
         return match.Groups[1].Value;
     }
