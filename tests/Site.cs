@@ -19,6 +19,7 @@ public sealed class Site : IDisposable
         File.Delete(Path.Combine(root, "src/App_Data/NorriTo.db"));
         var start = new ProcessStartInfo(Path.Combine(root, "start")) { RedirectStandardOutput = true, RedirectStandardError = true };
         start.Environment["PORT"] = Port.ToString();
+        start.Environment["TMPDIR"] = root;
         server = Process.Start(start);
         using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
         for (int i = 0; ; i++)
