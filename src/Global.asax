@@ -1,7 +1,8 @@
 <%@ Application Language="C#" %>
 <script runat="server">
     // Mono's ProfileModule raises MigrateAnonymous only when the anonymous cookie has an expiry date,
-    // which a cookie sent by a browser never has.
+    // which a cookie sent by a browser never has; and Mono's AnonymousIdentificationModule gives
+    // signed-in users a new anonymous cookie too.
     void Application_PostAuthenticateRequest(object sender, EventArgs e)
     {
         HttpCookie cookie = Request.Cookies[".ASPXANONYMOUS"];
@@ -9,10 +10,13 @@
         {
             cookie.Expires = DateTime.MaxValue;
         }
+        else if (Request.IsAuthenticated)
+        {
+            Response.Cookies.Remove(".ASPXANONYMOUS");
+        }
     }
 
-    // a cart and favourites filled before sign-in move into the signed-in profile (Mono also gives a
-    // signed-in user new, empty anonymous profiles: so they are added, not set)
+    // a cart and favourites filled before sign-in are added to the signed-in profile
     void Profile_MigrateAnonymous(object sender, ProfileMigrateEventArgs e)
     {
         ProfileCommon anonymous = (ProfileCommon)ProfileBase.Create(e.AnonymousID, false);

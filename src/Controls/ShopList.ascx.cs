@@ -12,7 +12,7 @@ public partial class Controls_ShopList : System.Web.UI.UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (DataSource == null && ShopTypeId != 0)
+        if (DataSource == null)
         {
             DataSource = new NorriTo.BLL.Shop().GetShopByServiceAreaAndType(SchoolId, ShopTypeId).Where(shop => shop.Enable).ToList();
         }
