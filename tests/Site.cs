@@ -21,6 +21,8 @@ public sealed class Site : IDisposable
         start.Environment["PORT"] = Port.ToString();
         start.Environment["TMPDIR"] = root;
         server = Process.Start(start);
+        server.BeginOutputReadLine();
+        server.BeginErrorReadLine();
         using var client = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
         for (int i = 0; ; i++)
         {
@@ -28,7 +30,12 @@ public sealed class Site : IDisposable
             {
                 if (client.GetAsync($"http://127.0.0.1:{Port}/About.aspx").Result.IsSuccessStatusCode) break;
             }
-            catch (AggregateException) when (i < 100) { }
+            catch (AggregateException) { }
+            if (i == 100)
+            {
+                server.Kill(true);
+                Assert.Fail("the site did not start");
+            }
             Thread.Sleep(500);
         }
         Sql(File.ReadAllText(Path.Combine(repo, "tests/data.sql")));
