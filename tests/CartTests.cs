@@ -65,6 +65,12 @@ public class CartTests(Site site)
             "SELECT o.ShopId, o.UserName, o.TotalPrice, o.Phone, group_concat(l.Line || ':' || l.ItemId || ':' || l.Name || ':' || l.Quantity || ':' || l.UnitCost) "
             + "FROM Orders o JOIN LineItem l ON l.OrderId = o.OrderId GROUP BY o.OrderId ORDER BY o.ShopId"));
         Assert.DoesNotContain("薯片", await browser.Open("/ShoppingCart.aspx"));
+        await browser.Open("/Account/Login.aspx?ReturnUrl=http://example.com/");
+        await browser.SignIn();
+        Assert.Equal("/Default.aspx", browser.Path);
+        await browser.Open("/Account/Bind.aspx?ReturnUrl=http://example.com/");
+        await browser.Click("BindButton", "Phone", "13800000000");
+        Assert.Equal("/Default.aspx", browser.Path);
     }
 
     [Fact]

@@ -2,13 +2,23 @@ using System;
 using System.Web.Security;
 
 // Stand-in for the sign-in service: the accounts are the <credentials> of web.config.
+// It goes back to ReturnUrl only when that is on this site.
 public partial class Account_Login : System.Web.UI.Page
 {
     protected void LoginButton_Click(object sender, EventArgs e)
     {
         if (FormsAuthentication.Authenticate(UserName.Text, Password.Text))
         {
-            FormsAuthentication.RedirectFromLoginPage(UserName.Text, false);
+            Uri returnUrl;
+            if (Uri.TryCreate(Request.Url, FormsAuthentication.GetRedirectUrl(UserName.Text, false), out returnUrl) && returnUrl.Authority == Request.Url.Authority)
+            {
+                FormsAuthentication.RedirectFromLoginPage(UserName.Text, false);
+            }
+            else
+            {
+                FormsAuthentication.SetAuthCookie(UserName.Text, false);
+                Response.Redirect("~/Default.aspx", true);
+            }
         }
         else
         {
