@@ -1,5 +1,6 @@
 using System;
 using NorriTo.Model;
+using NorriTo.Web;
 
 // Binds a phone number to the signed-in account, then goes back to ReturnUrl when it is on this site.
 public partial class Account_Bind : System.Web.UI.Page
@@ -8,14 +9,7 @@ public partial class Account_Bind : System.Web.UI.Page
     {
         Profile.AccountInfo = new AccountInfo { Phone = Phone.Text.Trim() };
         Profile.Save();
-        Uri returnUrl;
-        if (Uri.TryCreate(Request.Url, Request.QueryString["ReturnUrl"], out returnUrl) && returnUrl.Authority == Request.Url.Authority)
-        {
-            Response.Redirect(returnUrl.AbsoluteUri, true);
-        }
-        else
-        {
-            Response.Redirect("~/Default.aspx", true);
-        }
+        Uri returnUrl = WebUtility.GetLocalUrl(Context, Request.QueryString["ReturnUrl"]);
+        Response.Redirect(returnUrl == null ? "~/Default.aspx" : returnUrl.AbsoluteUri, true);
     }
 }

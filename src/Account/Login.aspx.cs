@@ -1,5 +1,6 @@
 using System;
 using System.Web.Security;
+using NorriTo.Web;
 
 // Stand-in for the sign-in service: the accounts are the <credentials> of web.config.
 // It goes back to ReturnUrl only when that is on this site.
@@ -9,8 +10,7 @@ public partial class Account_Login : System.Web.UI.Page
     {
         if (FormsAuthentication.Authenticate(UserName.Text, Password.Text))
         {
-            Uri returnUrl;
-            if (Uri.TryCreate(Request.Url, FormsAuthentication.GetRedirectUrl(UserName.Text, false), out returnUrl) && returnUrl.Authority == Request.Url.Authority)
+            if (WebUtility.GetLocalUrl(Context, FormsAuthentication.GetRedirectUrl(UserName.Text, false)) != null)
             {
                 FormsAuthentication.RedirectFromLoginPage(UserName.Text, false);
             }

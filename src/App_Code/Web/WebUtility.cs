@@ -19,6 +19,13 @@ namespace NorriTo.Web
             context.Response.Cookies.Set(cookie);
         }
 
+        // the address resolved against the request's, null when it is not on this site
+        public static Uri GetLocalUrl(HttpContext context, string url)
+        {
+            Uri uri;
+            return Uri.TryCreate(context.Request.Url, url, out uri) && uri.Authority == context.Request.Url.Authority ? uri : null;
+        }
+
         public static void ReDirectToErrorOperate(HttpContext context)
         {
             context.Response.Redirect("~/ErrorPage/ErrorOperate.aspx", true);
