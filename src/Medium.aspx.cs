@@ -15,7 +15,7 @@ public partial class Medium : System.Web.UI.Page
         if (!Page.IsPostBack)
         {
             Validate();
-            RoomsDataBind();
+            ItemsDataBind();
         }
     }
 
@@ -38,17 +38,17 @@ public partial class Medium : System.Web.UI.Page
         }
     }
 
-    public void RoomsDataBind()
+    public void ItemsDataBind()
     {
         int shopid = int.Parse(Request.QueryString["id"].ToString().Trim());
         Item item = new Item();
         IList<ItemInfo> itemsinfo = item.GetItemsByShop(shopid);
         List<ItemInfo> itemlist = new List<ItemInfo>();
-        foreach (ItemInfo itemiteminfo in itemsinfo)
+        foreach (ItemInfo info in itemsinfo)
         {
-            if (itemiteminfo.Status)
+            if (info.Status)
             {
-                itemlist.Add(itemiteminfo);
+                itemlist.Add(info);
             }
         }
         MediumList.DataSource = itemlist;

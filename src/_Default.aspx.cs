@@ -19,7 +19,7 @@ public partial class _Default : System.Web.UI.Page
         if( !this.IsPostBack )
         {
             AdvertDataBind();
-            AdvertDataBind2();
+            AdvertDisplaysDataBind();
         }
     }
 
@@ -44,7 +44,7 @@ public partial class _Default : System.Web.UI.Page
     private string[] shopFlagName = new string[] { "none", "Shop", "Shop", "Medium", "Life", "Hotel" };
     public string shopType = "";
     //广告位
-    private void AdvertDataBind2()
+    private void AdvertDisplaysDataBind()
     {
         CanYinIndexPageAdvertisementDisplay.Title = "饿了点餐";
         CanYinIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_diancan.jpg')";
