@@ -29,9 +29,9 @@ public partial class Favorites : System.Web.UI.Page
     protected void CartItem_Command(object sender, CommandEventArgs e)
     {
         int id = int.Parse(e.CommandArgument.ToString());
-        switch (e.CommandName.ToString())
+        switch (e.CommandName)
         {
-            case ("Del"):
+            case "Del":
                 this.Profile.FavoriteList.Remove(id);
                 break;
         }

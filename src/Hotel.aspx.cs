@@ -27,7 +27,7 @@ public partial class Hotel : System.Web.UI.Page
     {
         try
         {
-            int shopId = int.Parse( Request.QueryString["id"].ToString().Trim() );
+            int shopId = int.Parse( Request.QueryString["id"].Trim() );
             NorriTo.BLL.Shop shopBll = new NorriTo.BLL.Shop();
             ShopInfo shopInfo = shopBll.GetShop( shopId );
 
@@ -48,7 +48,7 @@ public partial class Hotel : System.Web.UI.Page
     // 客房列表
     public void RoomsDataBind()
     {
-        int shopId = int.Parse( Request.QueryString["id"].ToString().Trim() );
+        int shopId = int.Parse( Request.QueryString["id"].Trim() );
         Item itemBll = new Item();
         IList<ItemInfo> items = itemBll.GetItemsByShop( shopId );
 

@@ -23,7 +23,7 @@ public partial class Life : System.Web.UI.Page
     {
         try
         {
-            int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int shopId = int.Parse(Request.QueryString["id"].Trim());
             NorriTo.BLL.Shop shop = new NorriTo.BLL.Shop();
             ShopInfo currentShop = shop.GetShop(shopId);
             this.CouponPanel.CouponUrl = currentShop.CouponUrl;

@@ -80,7 +80,7 @@ public partial class Lifes : System.Web.UI.Page
             ShopInfo shop = (ShopInfo)e.Item.DataItem;
             itemScore = comment.GetAvgScore(shop.ShopId, "shop");
 
-            float width = (float)itemScore / (float)5 * 115;
+            float width = itemScore / 5 * 115;
             starPanel.Width = Unit.Pixel((int)width);
             scoreLabel.Text = string.Format("{0}星", itemScore.ToString("0.#"));
         }

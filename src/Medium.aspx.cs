@@ -23,7 +23,7 @@ public partial class Medium : System.Web.UI.Page
     {
         try
         {
-            int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int shopId = int.Parse(Request.QueryString["id"].Trim());
             NorriTo.BLL.Shop shop = new NorriTo.BLL.Shop();
             ShopInfo currentShop = shop.GetShop(shopId);
             this.CouponPanel.CouponUrl = currentShop.CouponUrl;
@@ -40,7 +40,7 @@ public partial class Medium : System.Web.UI.Page
 
     public void ItemsDataBind()
     {
-        int shopid = int.Parse(Request.QueryString["id"].ToString().Trim());
+        int shopid = int.Parse(Request.QueryString["id"].Trim());
         Item item = new Item();
         IList<ItemInfo> itemsinfo = item.GetItemsByShop(shopid);
         List<ItemInfo> itemlist = new List<ItemInfo>();

@@ -19,7 +19,7 @@ public partial class SearchResult : System.Web.UI.Page
             return;
         }
 
-        string keywords = Request.QueryString["keywords"].ToString().Trim();
+        string keywords = Request.QueryString["keywords"].Trim();
         string[] words = keywords.Split( ' ' );
         List<string> lists = new List<string>();
         for( int i = 0; i < words.Length; i++ )

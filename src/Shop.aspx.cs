@@ -16,7 +16,7 @@ public partial class Shop : System.Web.UI.Page
         {
             try
             {
-                int shopId = int.Parse(Request.QueryString["id"].ToString().Trim());
+                int shopId = int.Parse(Request.QueryString["id"].Trim());
                 ShopInfo currentShop = shop.GetShop(shopId);
                 this.CouponPanel.CouponUrl = currentShop.CouponUrl;
                 if (currentShop.ShopTypeId != 1 && currentShop.ShopTypeId != 2)
