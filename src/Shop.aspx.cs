@@ -13,27 +13,23 @@ public partial class Shop : System.Web.UI.Page
     NorriTo.BLL.Shop shop = new NorriTo.BLL.Shop();
     protected void Page_Load(object sender, EventArgs e)
     {
+        try
         {
-            try
-            {
-                int shopId = int.Parse(Request.QueryString["id"].Trim());
-                ShopInfo currentShop = shop.GetShop(shopId);
-                this.CouponPanel.CouponUrl = currentShop.CouponUrl;
-                if (currentShop.ShopTypeId != 1 && currentShop.ShopTypeId != 2)
-                {
-                    WebUtility.ReDirectToErrorOperate(this.Context);
-                }
-            }
-            catch
+            int shopId = int.Parse(Request.QueryString["id"].Trim());
+            ShopInfo currentShop = shop.GetShop(shopId);
+            this.CouponPanel.CouponUrl = currentShop.CouponUrl;
+            if (currentShop.ShopTypeId != 1 && currentShop.ShopTypeId != 2)
             {
                 WebUtility.ReDirectToErrorOperate(this.Context);
-                return;
             }
-
         }
+        catch
         {
-            Comment.commentType = "shop";
-            ShopDetail.showShippingTime = true;
+            WebUtility.ReDirectToErrorOperate(this.Context);
+            return;
         }
+
+        Comment.commentType = "shop";
+        ShopDetail.showShippingTime = true;
     }
 }

@@ -35,9 +35,7 @@ public partial class _Default : System.Web.UI.Page
             count = 6;
         }
 
-        IList<AdvertisementInfo> toPage = advert.GetAdvertisementsByPriority( 10, 10, count, false );
-
-        RepAdvertList.DataSource = toPage;
+        RepAdvertList.DataSource = advert.GetAdvertisementsByPriority( 10, 10, count, false );
         RepAdvertList.DataBind();
     }
     private NorriTo.BLL.Advertisement advert = new NorriTo.BLL.Advertisement();
